@@ -10,7 +10,7 @@ namespace PriceHistoryChart.Models
 		{
 			// Each symbol's quotes are listed in date order, and filtering keeps that order for
 			// the chart.
-			List<StockPrice> stockPrices = new List<StockPrice>()
+			return new List<StockPrice>()
 			{
 				new StockPrice("2011-08-24", "WMT", 53.0),
 				new StockPrice("2011-09-18", "WMT", 52.2),
@@ -21,8 +21,6 @@ namespace PriceHistoryChart.Models
 				new StockPrice("2011-10-13", ".NDX", 2300.0),
 				new StockPrice("2011-11-17", ".NDX", 2300.0),
 			};
-
-			return stockPrices;
 		}
 	}
 
