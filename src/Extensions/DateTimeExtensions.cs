@@ -11,8 +11,7 @@ namespace PriceHistoryChart.Extensions
         /// </summary>
         public static long JSTicks(this DateTime date)
         {
-            var ticksToEpoch = new TimeSpan(date.Ticks - Epoch.Ticks);
-            return (long) ticksToEpoch.TotalMilliseconds;
+            return (long) new TimeSpan(date.Ticks - Epoch.Ticks).TotalMilliseconds;
         }
     }
 }
